@@ -93,8 +93,8 @@ namespace GalriVo
             {
                 // This is the report image for one file. Every control added below is also painted
                 // into it at the same coordinates, so a layout change has to be made in both
-                // places. 16bppRgb555 keeps 5 bits per colour channel.
-                Bitmap bmp = new Bitmap(840, 1400, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                // places. 32bppRgb, since Mono cannot draw or show 16bpp and 24bpp ones.
+                Bitmap bmp = new Bitmap(840, 1400, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                 Graphics g = Graphics.FromImage(bmp);
 
                 g.Clear(System.Drawing.Color.Gainsboro);
@@ -183,7 +183,7 @@ namespace GalriVo
                     pb.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb);
 
-                    Bitmap bmp1 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp1 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g1 = Graphics.FromImage(bmp1);
 
                     g1.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -208,7 +208,7 @@ namespace GalriVo
                     pb1.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb1);
 
-                    Bitmap bmp2 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp2 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g2 = Graphics.FromImage(bmp2);
 
                     g2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -317,7 +317,7 @@ namespace GalriVo
                     pb3.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb3);
 
-                    Bitmap bmp3 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp3 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g3 = Graphics.FromImage(bmp3);
 
                     g3.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -344,7 +344,7 @@ namespace GalriVo
                     pb2.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb2);
 
-                    Bitmap bmp4 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp4 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g4 = Graphics.FromImage(bmp4);
 
                     g4.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -872,7 +872,7 @@ namespace GalriVo
                     // the left 200 px show. The report image receives the full 403 px, and each
                     // COP panel drawn later paints over the right part of the one before. The draw
                     // order therefore decides what stays visible.
-                    Bitmap bmp5 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp5 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g5 = Graphics.FromImage(bmp5);
 
                     g5.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -904,7 +904,7 @@ namespace GalriVo
                     pb6.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb6);
 
-                    Bitmap bmp6 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp6 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g6 = Graphics.FromImage(bmp6);
 
                     g6.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -927,7 +927,7 @@ namespace GalriVo
                     pb7.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb7);
 
-                    Bitmap bmp7 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp7 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g7 = Graphics.FromImage(bmp7);
 
                     g7.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -964,7 +964,7 @@ namespace GalriVo
                     pb.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb);
 
-                    Bitmap bmp1 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp1 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g1 = Graphics.FromImage(bmp1);
 
                     g1.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -984,7 +984,7 @@ namespace GalriVo
                     pb2.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb2);
 
-                    Bitmap bmp2 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp2 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g2 = Graphics.FromImage(bmp2);
 
                     g2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -1195,7 +1195,7 @@ namespace GalriVo
                     pb5.BorderStyle = BorderStyle.FixedSingle;
                     tabControl1.TabPages[i].Controls.Add(pb5);
 
-                    Bitmap bmp5 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                    Bitmap bmp5 = new Bitmap(403, 300, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                     Graphics g5 = Graphics.FromImage(bmp5);
 
                     g5.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;

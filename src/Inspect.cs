@@ -66,7 +66,7 @@ namespace GalriVo
 
                 this.pictureBox2.Size = new Size(x,y);
 
-                b = new Bitmap(x, y, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+                b = new Bitmap(x, y, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 
                 g = Graphics.FromImage(b);
 
@@ -226,7 +226,8 @@ namespace GalriVo
 
         private void Inspect_Resize(object sender, EventArgs e)
         {
-           
+            // Font scaling in InitializeComponent can resize the form before the recording is set.
+            if (this.wbbFile == null) return;
             // The zoom is dropped because the stored box coordinates were measured against the old
             // width.
             this.isZooming = false;
