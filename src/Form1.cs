@@ -5,17 +5,31 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using WiimoteLib;
 
 namespace GalriVo
 {
     /// <summary>
     /// The main window. Its list box shows the loaded recordings, which Inspect and the Gait module
-    /// take from here.
+    /// take from here. It connects the balance boards, feeds Realtime and records from them.
     /// </summary>
     public partial class Form1 : Form
     {
         private List<WBBFile> wbbFiles;
         private string myDir;
+
+        /// <summary>
+        /// Board A (red, right foot) is the first board found, board B (blue, left foot) the second.
+        /// </summary>
+        private WiimoteCollection wiimotes;
+        private Wiimote boardA;
+        private Wiimote boardB;
+        private double[] valuesB;
+
+        private Realtime realtime;
+        private bool isRecording;
+        private double myActualMass;
+        private List<double[]> recordedSamples;
 
         public Form1()
         {
@@ -23,6 +37,126 @@ namespace GalriVo
 
             wbbFiles = new List<WBBFile>();
             myDir = "";
+            valuesB = new double[4];
+
+            wiimotes = new WiimoteCollection();
+            try
+            {
+                wiimotes.FindAllWiimotes();
+                boardA = wiimotes[0];
+                if (wiimotes.Count > 1)
+                    boardB = wiimotes[1];
+                label1.Text = "Balance boards connected: " + Math.Min(wiimotes.Count, 2);
+            }
+            catch (WiimoteNotFoundException)
+            {
+                label1.Text = "No balance board connected";
+            }
+        }
+
+        /// <summary>
+        /// The boards are connected once the window has its handle, which their reports are
+        /// handed on through.
+        /// </summary>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            foreach (Wiimote wiimote in new[] { boardA, boardB }.Where(board => board != null))
+            {
+                wiimote.WiimoteChanged += wiimote_WiimoteChanged;
+                wiimote.Connect();
+            }
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            foreach (Wiimote wiimote in new[] { boardA, boardB }.Where(board => board != null))
+                wiimote.Disconnect();
+        }
+
+        /// <summary>
+        /// Turns a report's raw values into corner values (4 per kg on that corner), in the
+        /// board's order 0 TopRight, 1 BottomRight, 2 TopLeft, 3 BottomLeft. B's values are kept;
+        /// A's report is handed on to the window's thread with B's latest values, or with A's
+        /// again when there is no board B.
+        /// </summary>
+        private void wiimote_WiimoteChanged(object sender, WiimoteChangedEventArgs e)
+        {
+            BalanceBoardSensors raw = e.WiimoteState.BalanceBoardState.SensorValuesRaw;
+            BalanceBoardCalibrationInfo calibration = e.WiimoteState.BalanceBoardState.CalibrationInfo;
+            double[] values = new double[]
+            {
+                Realtime.GetBalanceBoardSensorValue(raw.TopRight, calibration.Kg0.TopRight, calibration.Kg17.TopRight, calibration.Kg34.TopRight),
+                Realtime.GetBalanceBoardSensorValue(raw.BottomRight, calibration.Kg0.BottomRight, calibration.Kg17.BottomRight, calibration.Kg34.BottomRight),
+                Realtime.GetBalanceBoardSensorValue(raw.TopLeft, calibration.Kg0.TopLeft, calibration.Kg17.TopLeft, calibration.Kg34.TopLeft),
+                Realtime.GetBalanceBoardSensorValue(raw.BottomLeft, calibration.Kg0.BottomLeft, calibration.Kg17.BottomLeft, calibration.Kg34.BottomLeft)
+            };
+
+            if (sender == boardB)
+            {
+                valuesB = values;
+                return;
+            }
+
+            double[] b = boardB == null ? values : valuesB;
+            BeginInvoke(new Action(() => addSample(values, b)));
+        }
+
+        private void addSample(double[] a, double[] b)
+        {
+            if (realtime != null)
+                realtime.paint(a[0], a[2], a[1], a[3], b[0], b[2], b[1], b[3]);
+            if (isRecording)
+                recordedSamples.Add(a.Concat(b).ToArray());
+        }
+
+        private void realtimeCOPVisualizationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (realtime == null)
+            {
+                realtime = new Realtime();
+                realtime.FormClosed += realtime_FormClosed;
+                realtime.Show();
+            }
+            else
+            {
+                realtime.Activate();
+            }
+        }
+
+        private void realtime_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            realtime = null;
+        }
+
+        private void startRecordingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (boardA == null)
+                MessageBox.Show("No balance board connected", "Warning");
+            else if (!double.TryParse(toolStripTextBox1.Text, out myActualMass))
+                MessageBox.Show("Please enter the patient's mass in kg", "Warning");
+            else
+            {
+                recordedSamples = new List<double[]>();
+                isRecording = true;
+            }
+        }
+
+        /// <summary>
+        /// Writes the recording file (the mass, then one line of eight corner values a sample) and
+        /// loads it into the list.
+        /// </summary>
+        private void stopRecordingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (isRecording)
+            {
+                isRecording = false;
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    File.WriteAllLines(saveFileDialog1.FileName, new[] { myActualMass.ToString(CultureInfo.InvariantCulture) }
+                        .Concat(recordedSamples.Select(sample => string.Join("\t", sample.Select(value => value.ToString(CultureInfo.InvariantCulture))))));
+                    openFiles(new[] { saveFileDialog1.FileName });
+                }
+            }
         }
 
         private void openRecordingsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -66,7 +66,7 @@ namespace GalriVo
         /// returns 0 when mid equals either end, which avoids a division by zero. A value below min
         /// comes out negative.
         /// </summary>
-        private double GetBalanceBoardSensorValue(double sensor, double min, double mid, double max)
+        internal static double GetBalanceBoardSensorValue(double sensor, double min, double mid, double max)
         {
             if (max == mid || mid == min)
                 return 0;

@@ -32,6 +32,19 @@ namespace GalriVo.Tests
         }
 
         /// <summary>
+        /// Lets the windows handle what arrives for the given time, as they do while a person waits.
+        /// </summary>
+        public static void Wait(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
         /// Runs the action and answers each dialog it opens; returns the dialogs' titles.
         /// </summary>
         public static List<string> Answering(Action action, string typed = null, params string[] ticked)
