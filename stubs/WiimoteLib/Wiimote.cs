@@ -54,9 +54,13 @@ namespace WiimoteLib
             replay.Start();
         }
 
+        /// <summary>
+        /// Stops the reports; none is raised after this returns.
+        /// </summary>
         public void Disconnect()
         {
             connected = false;
+            replay?.Join();
         }
 
         private static BalanceBoardSensors ParseSensors(string line)
