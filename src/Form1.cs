@@ -21,7 +21,6 @@ namespace GalriVo
         /// <summary>
         /// Board A (red, right foot) is the first board found, board B (blue, left foot) the second.
         /// </summary>
-        private WiimoteCollection wiimotes;
         private Wiimote boardA;
         private Wiimote boardB;
         private double[] valuesB;
@@ -39,7 +38,7 @@ namespace GalriVo
             myDir = "";
             valuesB = new double[4];
 
-            wiimotes = new WiimoteCollection();
+            WiimoteCollection wiimotes = new WiimoteCollection();
             try
             {
                 wiimotes.FindAllWiimotes();
