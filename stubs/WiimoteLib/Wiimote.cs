@@ -1,5 +1,6 @@
 // Stand-in for the Bluetooth balance board library: one board replayed from a file.
-// The first three lines are the raw values at 0, 17 and 34 kg; every further line is one report.
+// The first three lines are the raw values at 0, 17 and 34 kg; every further line is one report,
+// and after the last report the board starts again with the first, until Disconnect.
 // Each line holds four raw values: TopRight, BottomRight, TopLeft, BottomLeft.
 using System;
 using System.Globalization;
@@ -23,7 +24,8 @@ namespace WiimoteLib
         }
 
         /// <summary>
-        /// Reads the file and raises WiimoteChanged once a report, every 10 ms, until its end.
+        /// Reads the file and raises WiimoteChanged once a report, every 10 ms, from the first report
+        /// again after the last, until Disconnect.
         /// </summary>
         public void Connect()
         {
@@ -41,7 +43,7 @@ namespace WiimoteLib
             connected = true;
             replay = new Thread(() =>
             {
-                for (int i = 3; i < lines.Length && connected; i++)
+                for (int i = 3; i < lines.Length && connected; i = i + 1 < lines.Length ? i + 1 : 3)
                 {
                     WiimoteState state = new WiimoteState();
                     state.BalanceBoardState.CalibrationInfo = calibration;
