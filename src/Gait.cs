@@ -94,7 +94,7 @@ namespace GalriVo
                 // This is the report image for one file. Every control added below is also painted
                 // into it at the same coordinates, so a layout change has to be made in both
                 // places. 32bppRgb, since Mono cannot draw or show 16bpp and 24bpp ones.
-                Bitmap bmp = new Bitmap(840, 1400, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
+                Bitmap bmp = new Bitmap(840, 1620, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                 Graphics g = Graphics.FromImage(bmp);
 
                 g.Clear(System.Drawing.Color.Gainsboro);
@@ -200,6 +200,7 @@ namespace GalriVo
                     g1.DrawString("Normal timeline (first impact to last impact)", new Font("Arial", 8), new SolidBrush(System.Drawing.Color.Black), 5, 5);
                     pb.Image = bmp1;
                     g.DrawImage(bmp1, pb.Location);
+                    g1.Dispose();
 
                     PictureBox pb1 = new PictureBox();
                     pb1.Location = new Point(423, 30);
@@ -220,6 +221,7 @@ namespace GalriVo
                     g2.DrawString("Overlay with relative timing", new Font("Arial", 8), new SolidBrush(System.Drawing.Color.Black), 5, 5);
                     pb1.Image = bmp2;
                     g.DrawImage(bmp2, pb1.Location);
+                    g2.Dispose();
 
                     l = new Label();
                     l.Location = new Point(10, 360);
@@ -335,6 +337,7 @@ namespace GalriVo
                     g3.DrawEllipse(new Pen(activeFiles.ElementAt(i).getColorB()), (float)T3B / extractedCurveB.Length * 400 - 7, (float)300 - (float)F3B * myZoom - 10 - 7, 15, 15);
                     pb3.Image = bmp3;
                     g.DrawImage(bmp3, pb3.Location);
+                    g3.Dispose();
 
                     PictureBox pb2 = new PictureBox();
                     // Curve A's panel. It sits at 423 when B starts first and at 10 otherwise.
@@ -358,6 +361,7 @@ namespace GalriVo
                     g4.DrawEllipse(new Pen(activeFiles.ElementAt(i).getColorA()), (float)T3A / extractedCurveA.Length * 400 - 7, (float)300 - (float)F3A * myZoom - 10 - 7, 15, 15);
                     pb2.Image = bmp4;
                     g.DrawImage(bmp4, pb2.Location);
+                    g4.Dispose();
                     #endregion
 
                     #region SideBySide
@@ -896,6 +900,7 @@ namespace GalriVo
                     g5.DrawString("COP curves", new Font("Arial", 8), new SolidBrush(System.Drawing.Color.Black), 5, 5);
                     pb5.Image = bmp5;
                     g.DrawImage(bmp5, pb5.Location);
+                    g5.Dispose();
 
                     PictureBox pb6 = new PictureBox();
                     pb6.Location = new Point(220, 1060);
@@ -919,6 +924,7 @@ namespace GalriVo
                     g6.DrawString("Left (blue) COP curve", new Font("Arial", 8), new SolidBrush(System.Drawing.Color.Black), 5, 5);
                     pb6.Image = bmp6;
                     g.DrawImage(bmp6, pb6.Location);
+                    g6.Dispose();
 
                     PictureBox pb7 = new PictureBox();
                     pb7.Location = new Point(430, 1060);
@@ -942,6 +948,7 @@ namespace GalriVo
                     g7.DrawString("Right (red) COP curve", new Font("Arial", 8), new SolidBrush(System.Drawing.Color.Black), 5, 5);
                     pb7.Image = bmp7;
                     g.DrawImage(bmp7, pb7.Location);
+                    g7.Dispose();
                     #endregion
                 }
                       
@@ -976,6 +983,7 @@ namespace GalriVo
                     g1.DrawString("Normal timeline (first impact to last impact)", new Font("Arial", 8), new SolidBrush(System.Drawing.Color.Black), 5, 5);
                     pb.Image = bmp1;
                     g.DrawImage(bmp1, pb.Location);
+                    g1.Dispose();
 
                     PictureBox pb2 = new PictureBox();
                     pb2.Location = new Point(10, 353);
@@ -999,6 +1007,7 @@ namespace GalriVo
                     g2.DrawEllipse(new Pen(activeFiles.ElementAt(i).getColorA()), (float)T3A / extractedCurveA.Length * 400 - 7, (float)300 - (float)F3A * myZoom - 10 - 7, 15, 15);
                     pb2.Image = bmp2;
                     g.DrawImage(bmp2, pb2.Location);
+                    g2.Dispose();
 
                     l = new Label();
                     l.Location = new Point(10, 680);
@@ -1210,6 +1219,7 @@ namespace GalriVo
                     g5.DrawString("Single COP curve", new Font("Arial", 8), new SolidBrush(System.Drawing.Color.Black), 5, 5);
                     pb5.Image = bmp5;
                     g.DrawImage(bmp5, pb5.Location);
+                    g5.Dispose();
                     #endregion
                 }
 
@@ -1259,6 +1269,7 @@ namespace GalriVo
                 g.DrawString(l.Text, new System.Drawing.Font("Arial", 10), new SolidBrush(System.Drawing.Color.Black), l.Location);
 
                 g.Save();
+                g.Dispose();
                 // One bitmap is added per file, in tab order, which saveBitmap relies on.
                 myImageList.Add(bmp);
             }
@@ -1552,12 +1563,15 @@ namespace GalriVo
             else myToWrite += "\t";
             
             curveA = myWBBFile.getGraphA();
-            // No MovAverageFilter pass runs here, so the exported values come from the unsmoothed
-            // curves and can differ from the ones shown in the tabs.
             extractedCurveA = getExtractedCurve(curveA, myWBBFile.getMyLength());
 
             curveB = myWBBFile.getGraphB();
             extractedCurveB = getExtractedCurve(curveB, myWBBFile.getMyLength());
+
+            // Smoothed as in the tabs, so the exported values are the ones shown there.
+            MovAverageFilter filter = new MovAverageFilter();
+            extractedCurveA = filter.filterData(extractedCurveA);
+            extractedCurveB = filter.filterData(extractedCurveB);
 
             calculateGaitValues(extractedCurveA);
             T1A = T1; T2A = T2; T3A = T3;

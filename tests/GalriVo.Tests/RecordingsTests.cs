@@ -44,6 +44,9 @@ namespace GalriVo.Tests
         private static readonly double[] walkA = { 0, 0, 20, 60, 40, 50, 70, 30, 0, 0, 0, 0 };
         private static readonly double[] walkB = { 0, 0, 0, 0, 10, 30, 50, 40, 20, 60, 90, 5 };
         private static readonly double[] stand = { 0, 30, 40, 35, 45, 0 };
+        // Two peaks with a trough between them that smoothing keeps; B's contact starts later.
+        private static readonly double[] strideA = { 0, 0, 10, 40, 80, 90, 80, 60, 45, 40, 45, 60, 75, 85, 70, 35, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
+        private static readonly double[] strideB = { 0, 0, 0, 0, 0, 0, 0, 0, 0, 8, 36, 72, 81, 72, 54, 40, 36, 40, 54, 68, 77, 63, 32, 4, 0, 0 };
 
         private string Walk()
         {
@@ -116,8 +119,12 @@ namespace GalriVo.Tests
             Assert.False(File.Exists(Path.Combine(dir, "stand01.png")));
 
             Person.Click(gait, "Generate report for all files");
-            using (Image report = Image.FromFile(Path.Combine(dir, "stand01.png")))
-                Assert.Equal(new Size(840, 1400), report.Size);
+            using (Bitmap report = new Bitmap(Path.Combine(dir, "stand01.png")))
+            {
+                Assert.Equal(new Size(840, 1620), report.Size);
+                // The footer, written at y 1590, is in the image.
+                Assert.Contains(Enumerable.Range(0, 300).Select(x => report.GetPixel(x, 1600)), pixel => pixel.R < 80 && pixel.G < 80 && pixel.B < 80);
+            }
         }
 
         [Fact]
@@ -127,20 +134,21 @@ namespace GalriVo.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             try
             {
-                form1.openFiles(new[] { Walk(), Write("stand01.dat", 0, stand, stand) });
+                form1.openFiles(new[] { Write("walk01.dat", 70, strideA, strideB), Write("stand01.dat", 0, stand, stand) });
                 Gait gait = Open<Gait>("Gait module");
 
+                // The values of the smoothed curves, as the tab shows them.
                 Assert.Equal(new[] { "Low Cost Force Lab - Export Gait Values" }, Person.Answering(() => Person.Click(gait, "Export gait values for current file")));
                 Assert.Equal(new[]
                 {
                     "\tT1 L\tT2 L\tT3 L\tF1 L\tF2 L\tF3 L\tT1 R\tT2 R\tT3 R\tF1 R\tF2 R\tF3 R",
-                    "Abs.\t0.03\t0.05\t0.07\t490.5\t196.2\t882.9\t0.02\t0.03\t0.05\t588.6\t392.4\t686.7",
-                    "Rel.\t33.33\t55.56\t77.78\t71.43\t28.57\t128.57\t25\t37.5\t62.5\t85.71\t57.14\t100"
+                    "Abs.\t0.05\t0.08\t0.11\t625.88\t439.49\t592.52\t0.05\t0.08\t0.11\t696.51\t490.5\t657.27",
+                    "Rel.\t29.41\t47.06\t64.71\t91.14\t64\t86.29\t29.41\t47.06\t64.71\t101.43\t71.43\t95.71"
                 }, File.ReadAllLines(Path.Combine(dir, "walk01_G.txt")));
 
                 string other = Directory.CreateDirectory(Path.Combine(dir, "export")).FullName;
                 Person.Answering(() => Person.Click(gait, "Export gait values for all files"), other, "Export as CSV", "Export with decimal comma");
-                Assert.Equal("Abs.;0,03;0,05;0,07;490,5;196,2;882,9;0,02;0,03;0,05;588,6;392,4;686,7", File.ReadAllLines(Path.Combine(other, "walk01_G.csv"))[1]);
+                Assert.Equal("Abs.;0,05;0,08;0,11;625,88;439,49;592,52;0,05;0,08;0,11;696,51;490,5;657,27", File.ReadAllLines(Path.Combine(other, "walk01_G.csv"))[1]);
                 Assert.Equal(";T1;T2;T3;F1;F2;F3", File.ReadAllLines(Path.Combine(other, "stand01_G.csv"))[0]);
             }
             finally
