@@ -66,6 +66,7 @@ namespace GalriVo
 
                 this.pictureBox2.Size = new Size(x,y);
 
+                if (g != null) g.Dispose();
                 b = new Bitmap(x, y, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 
                 g = Graphics.FromImage(b);
@@ -133,8 +134,13 @@ namespace GalriVo
 
                     // Maps the drag box's pixel X to a sample index. For example, a start X of 196
                     // on a 784-pixel-wide bitmap with 1000 samples gives index 250.
-                    int startPoint = (int)((((double)actRubberStart.X / ((double)x)) * this.wbbFile.getMyLength()));
-                    int endPoint = (int)((((double)actRubberEnd.X / ((double)x)) * this.wbbFile.getMyLength()));
+                    // The box may be dragged either way and released past the picture's edge: its
+                    // left and right edges are kept inside the recording and at least two samples
+                    // apart, which the curve needs.
+                    int startPoint = (int)((((double)Math.Min(actRubberStart.X, actRubberEnd.X) / ((double)x)) * this.wbbFile.getMyLength()));
+                    int endPoint = (int)((((double)Math.Max(actRubberStart.X, actRubberEnd.X) / ((double)x)) * this.wbbFile.getMyLength()));
+                    startPoint = Math.Max(0, Math.Min(startPoint, this.wbbFile.getMyLength() - 2));
+                    endPoint = Math.Min(this.wbbFile.getMyLength(), Math.Max(endPoint, startPoint + 2));
                     
 
                     showGraphA = new PointF[endPoint - startPoint];
@@ -170,7 +176,7 @@ namespace GalriVo
 
                     scaleLines = y - (float)scaleLegend * 10 * vertZoom - zeroLevel;
 
-                    g.DrawLine(new Pen(Color.LightGray), 0, scaleLines, x, scaleLines);
+                    g.DrawLine(Pens.LightGray, 0, scaleLines, x, scaleLines);
 
                     string scaleLegendStr = "";
 
@@ -190,7 +196,8 @@ namespace GalriVo
                         scaleLegendStr = (scaleLegend * 100) + " N";
                     }
 
-                    g.DrawString(scaleLegendStr, new Font("Microsoft Sans Serif", 8, System.Drawing.FontStyle.Regular), new SolidBrush(Color.Black), 5, scaleLines - 6);
+                    using (Font font = new Font("Microsoft Sans Serif", 8, System.Drawing.FontStyle.Regular))
+                        g.DrawString(scaleLegendStr, font, Brushes.Black, 5, scaleLines - 6);
 
 
                     scaleLegend = scaleLegend + 1;
@@ -199,14 +206,17 @@ namespace GalriVo
 
                 // This baseline is drawn zeroLevel pixels above the bottom, where a value of zero
                 // is plotted.
-                g.DrawLine(new Pen(Color.Gray), 0, y - 100, x, y - 100);
+                g.DrawLine(Pens.Gray, 0, y - 100, x, y - 100);
 
-                g.DrawCurve(new Pen(wbbFile.getColorA(), wbbFile.getLineWidth()), showGraphA);
+                using (Pen pen = new Pen(wbbFile.getColorA(), wbbFile.getLineWidth()))
+                    g.DrawCurve(pen, showGraphA);
 
                 // The second curve is drawn only when getAreEqual is false.
                 if (!wbbFile.getAreEqual())
-                    g.DrawCurve(new Pen(wbbFile.getColorB(), wbbFile.getLineWidth()), showGraphB);
+                    using (Pen pen = new Pen(wbbFile.getColorB(), wbbFile.getLineWidth()))
+                        g.DrawCurve(pen, showGraphB);
 
+                if (this.pictureBox2.Image != null) this.pictureBox2.Image.Dispose();
                 this.pictureBox2.Image = b;
             } catch (Exception)
             {
@@ -312,13 +322,15 @@ namespace GalriVo
                 // Each move clears the bitmap, wiping the previous rectangle. Grid lines and
                 // labels come back only when paintCurve runs.
                 g.Clear(Color.White);
-                g.DrawLine(new Pen(Color.Gray), 0, this.Size.Height - 100, this.Size.Width, this.Size.Height - 100);
-                g.DrawCurve(new Pen(wbbFile.getColorA(), wbbFile.getLineWidth()), showGraphA);
+                g.DrawLine(Pens.Gray, 0, this.Size.Height - 100, this.Size.Width, this.Size.Height - 100);
+                using (Pen pen = new Pen(wbbFile.getColorA(), wbbFile.getLineWidth()))
+                    g.DrawCurve(pen, showGraphA);
 
                 if (!wbbFile.getAreEqual())
-                    g.DrawCurve(new Pen(wbbFile.getColorB(), wbbFile.getLineWidth()), showGraphB);
+                    using (Pen pen = new Pen(wbbFile.getColorB(), wbbFile.getLineWidth()))
+                        g.DrawCurve(pen, showGraphB);
 
-                g.DrawRectangle(new Pen(Color.Gray), this.rubberStart.X, this.rubberStart.Y, (e.X - this.rubberStart.X), (e.Y - this.rubberStart.Y));
+                g.DrawRectangle(Pens.Gray, this.rubberStart.X, this.rubberStart.Y, (e.X - this.rubberStart.X), (e.Y - this.rubberStart.Y));
 
 
                 this.pictureBox2.Image = b;

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -72,6 +73,15 @@ namespace GalriVo.Tests
             return -1;
         }
 
+        /// <summary>
+        /// Presses the mouse on the picture, moves it and releases it, as a person drags a box.
+        /// </summary>
+        private static void Drag(PictureBox picture, Point from, Point to)
+        {
+            foreach (Tuple<string, Point> step in new[] { Tuple.Create("OnMouseDown", from), Tuple.Create("OnMouseMove", to), Tuple.Create("OnMouseUp", to) })
+                typeof(Control).GetMethod(step.Item1, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picture, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step.Item2.X, step.Item2.Y, 0) });
+        }
+
         [Fact]
         public void InspectDrawsTheSelectedRecordingAndZoomsVertically()
         {
@@ -84,6 +94,13 @@ namespace GalriVo.Tests
 
             Assert.True(top > 0);
             Assert.True(TopmostRed(inspect) < top);
+
+            // A box dragged leftwards past the picture's edge, and one dragged straight down,
+            // zoom without a warning; a double-click goes back between them.
+            PictureBox picture = inspect.Controls.OfType<PictureBox>().Single();
+            Assert.Empty(Person.Answering(() => Drag(picture, new Point(600, 100), new Point(-50, 300))));
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picture, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 300, 100, 0) });
+            Assert.Empty(Person.Answering(() => Drag(picture, new Point(300, 100), new Point(300, 300))));
         }
 
         [Fact]
