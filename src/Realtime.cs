@@ -125,7 +125,8 @@ namespace GalriVo
                     currentContext = BufferedGraphicsManager.Current;
                     // Creates a BufferedGraphics instance associated with this form, and with
                     // dimensions the same size as the drawing surface of this form.
-                    myBuffer = currentContext.Allocate(CreateGraphics(), DisplayRectangle);
+                    Graphics window = CreateGraphics();
+                    myBuffer = currentContext.Allocate(window, DisplayRectangle);
                     myBuffer.Graphics.Clear(Color.White);
 
                     // A board counts as loaded only when all four corners exceed 1.5 N. A corner
@@ -153,7 +154,7 @@ namespace GalriVo
                         myBuffer.Graphics.FillEllipse(new SolidBrush(Color.Red), (float)(Size.Width / 2.0) - (float)aCopY * 30, (float)(Size.Height / 2.0) + (float)aCopX * 30 - ellipSize, ellipSize, ellipSize);
 
                         myBuffer.Render();
-                        myBuffer.Render(CreateGraphics());
+                        myBuffer.Render(window);
                         myBuffer.Dispose();
                     }
                     else if (ZA0 > 1.5 && ZA1 > 1.5 && ZA2 > 1.5 && ZA3 > 1.5 && (ZB0 < 1.5 || ZB1 < 1.5 || ZB2 < 1.5 || ZB3 < 1.5))
@@ -169,7 +170,7 @@ namespace GalriVo
                         myBuffer.Graphics.FillEllipse(new SolidBrush(Color.Red), (float)(Size.Width / 2.0) - (float)aCopY * 30, (float)(Size.Height / 2.0) + (float)aCopX * 30 - ellipSize, ellipSize, ellipSize);
 
                         myBuffer.Render();
-                        myBuffer.Render(CreateGraphics());
+                        myBuffer.Render(window);
                         myBuffer.Dispose();
 
                     }
@@ -185,7 +186,7 @@ namespace GalriVo
                         myBuffer.Graphics.FillEllipse(new SolidBrush(Color.Blue), (float)(Size.Width / 2.0) - (float)bCopY * 30, (float)(Size.Height / 2.0) + (float)bCopX * 30 - ellipSize, ellipSize, ellipSize);
 
                         myBuffer.Render();
-                        myBuffer.Render(CreateGraphics());
+                        myBuffer.Render(window);
                         myBuffer.Dispose();
 
                     }
@@ -196,9 +197,10 @@ namespace GalriVo
                         // A sample with neither board loaded leaves no row in the recording.
                         myBuffer.Graphics.Clear(Color.White);
                         myBuffer.Render();
-                        myBuffer.Render(CreateGraphics());
+                        myBuffer.Render(window);
                         myBuffer.Dispose();
                     }
+                    window.Dispose();
 
                 }
                 catch (Exception)
@@ -220,9 +222,10 @@ namespace GalriVo
                         kxB = (ZB0 + ZB1) / (ZB2 + ZB3);
                         kyB = (ZB0 + ZB2) / (ZB1 + ZB3);
 
-                        // A new Graphics is taken from the window handle on each call. It is kept
-                        // in grt so the menu handlers can clear the window. grt stays null until
-                        // this path has run once.
+                        // A new Graphics is taken from the window handle on each call, and the
+                        // previous one released. It is kept in grt so the menu handlers can clear
+                        // the window. grt stays null until this path has run once.
+                        if (grt != null) grt.Dispose();
                         grt = Graphics.FromHwnd(Handle);
 
                         // Outside painting mode the window is cleared each sample, so only the
@@ -253,18 +256,16 @@ namespace GalriVo
                             }
                             else
                             {
-                                // At this point wA and wB still hold the previous sample's sums,
-                                // because they are updated only after drawing, so the bars lag one
-                                // sample. Board B counts only when its corners 0 and 2 differ from
-                                // A's.
+                                // The bars are drawn from this sample's sums. Board B counts only
+                                // when its corners 0 and 2 differ from A's.
+                                wA = ZA0 + ZA1 + ZA2 + ZA3;
                                 if (ZB0 > 1 && ZB1 > 1 && ZB2 > 1 && ZB3 > 1 && (ZA0 != ZB0 && ZA2 != ZB2))
                                 {
+                                    wB = ZB0 + ZB1 + ZB2 + ZB3;
                                     lA = wA;
                                     rA = wB;
 
                                     grt.FillRectangle(new SolidBrush(Color.Red), Size.Width / 2 + 50, (float)(Size.Height / 2 + 200 - lA), 150, (float)lA);
-                                    // On the first samples wA and wB can both be 0, and the share
-                                    // then shows as NaN.
                                     if (showPerc == true)
                                         grt.DrawString((Math.Round(wA / (wA + wB) * 100, 1)) + "", new Font("Microsoft Sans Serif", 16, FontStyle.Regular), new SolidBrush(Color.Black), Size.Width / 2 + 100, Size.Height / 2 + 220);
 
@@ -274,10 +275,9 @@ namespace GalriVo
                                 }
                                 else
                                 {
-                                    // This equals ZA0 + ZA1 when wA is the current sum. Because wA
-                                    // comes from the previous sample, the two shares lA / wA and
-                                    // rA / wA only come out near 100 %. For example, wA = 60 with
-                                    // ZA2 + ZA3 = 20 gives lA = 40.
+                                    // This equals ZA0 + ZA1, so the two shares lA / wA and rA / wA
+                                    // add up to 100 %. For example, wA = 60 with ZA2 + ZA3 = 20
+                                    // gives lA = 40.
                                     lA = wA - (ZA2 + ZA3);
                                     rA = wA - (ZA0 + ZA1);
 
@@ -383,7 +383,8 @@ namespace GalriVo
                         currentContext = BufferedGraphicsManager.Current;
                         // Creates a BufferedGraphics instance associated with this form, and with
                         // dimensions the same size as the drawing surface of this form.
-                        myBuffer = currentContext.Allocate(CreateGraphics(), DisplayRectangle);
+                        Graphics window = CreateGraphics();
+                        myBuffer = currentContext.Allocate(window, DisplayRectangle);
                         myBuffer.Graphics.Clear(Color.White);
 
                         if (ZA0 > 1.5 && ZA1 > 1.5 && ZA2 > 1.5 && ZA3 > 1.5 && ZB0 > 1.5 && ZB1 > 1.5 && ZB2 > 1.5 && ZB3 > 1.5)
@@ -428,7 +429,7 @@ namespace GalriVo
                             myBuffer.Graphics.FillEllipse(new SolidBrush(Color.Green), (float)(Size.Width / 2.0) - (float)xOffset / 2 + (float)gCopX - 4, (float)(Size.Height / 2.0) - (float)yOffset / 2 + (float)gCopY - 4, 9, 9);
 
                             myBuffer.Render();
-                            myBuffer.Render(CreateGraphics());
+                            myBuffer.Render(window);
                             myBuffer.Dispose();
                         }
 
@@ -461,7 +462,7 @@ namespace GalriVo
                             myBuffer.Graphics.FillEllipse(new SolidBrush(Color.Green), (float)(Size.Width / 2.0) + (float)xOffset / 2 + (float)aCopX - 3, (float)(Size.Height / 2.0) + (float)yOffset / 2 + (float)aCopY - 3, 7, 7);
 
                             myBuffer.Render();
-                            myBuffer.Render(CreateGraphics());
+                            myBuffer.Render(window);
                             myBuffer.Dispose();
 
                         }
@@ -492,7 +493,7 @@ namespace GalriVo
                             myBuffer.Graphics.FillEllipse(new SolidBrush(Color.Green), (float)(Size.Width / 2.0) - (float)xOffset / 2 + (float)bCopX - 3, (float)(Size.Height / 2.0) - (float)yOffset / 2 + (float)bCopY - 3, 7, 7);
 
                             myBuffer.Render();
-                            myBuffer.Render(CreateGraphics());
+                            myBuffer.Render(window);
                             myBuffer.Dispose();
 
                         }
@@ -502,9 +503,10 @@ namespace GalriVo
 
                             myBuffer.Graphics.Clear(Color.White);
                             myBuffer.Render();
-                            myBuffer.Render(CreateGraphics());
+                            myBuffer.Render(window);
                             myBuffer.Dispose();
                         }
+                        window.Dispose();
                     }
                     catch (Exception)
                     {
@@ -618,7 +620,13 @@ namespace GalriVo
 
         private void cOPAdvancedToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            // Text in the zoom or offset boxes that is no number leaves the mode as it was.
+            double number;
+            if (!Double.TryParse(toolStripTextBox3.Text, out number) || !Double.TryParse(toolStripTextBox1.Text, out number) || !Double.TryParse(toolStripTextBox2.Text, out number))
+            {
+                MessageBox.Show("Zoom factor and offsets must be numbers.", "Warning");
+                return;
+            }
 
             isAdvanced = true;
             paintingToolStripMenuItem.Checked = false;
@@ -630,7 +638,7 @@ namespace GalriVo
             // The entered millimetres are divided by 10 to give centimetres, then scaled to
             // pixels. For example, 500 mm at zoom 7 gives 350 px. The offsets are read only here,
             // so edits to the boxes take effect when this item is clicked again. Double.Parse
-            // follows the current culture and throws on text it cannot read.
+            // follows the current culture, as the check above does.
             xOffset = Double.Parse(toolStripTextBox1.Text) / 10.0 * (float)zoomFactor;
             yOffset = Double.Parse(toolStripTextBox2.Text) / 10.0 * (float)zoomFactor;
         }
@@ -807,7 +815,7 @@ namespace GalriVo
                     {
 
                         datacontent = "";
-                        datacontent += Math.Round(lforceA[i], 2);
+                        datacontent += Math.Round(lFzR[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -816,7 +824,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(lforceB[i], 2);
+                        datacontent += Math.Round(lFzL[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -825,7 +833,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(laCopX[i], 2);
+                        datacontent += Math.Round(lCopRX[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -834,7 +842,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(laCopY[i], 2);
+                        datacontent += Math.Round(lCopRY[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -843,7 +851,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(lbCopX[i], 2);
+                        datacontent += Math.Round(lCopLX[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -852,7 +860,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(lbCopY[i], 2);
+                        datacontent += Math.Round(lCopLY[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -862,12 +870,12 @@ namespace GalriVo
                             datacontent += "\t";
                         }
 
-                        // The combined point is recomputed from the stored, unzoomed values, so
+                        // The combined point is recomputed from the smoothed, unzoomed values, so
                         // the offset is divided by the zoom factor to bring it back to those
                         // units. Rows exist only when at least one board was loaded, so Fa + Fb is
                         // never 0 here. When Fa is 0, the result equals B's centre.
-                        globalCopX = lbCopX[i] + (laCopX[i] - lbCopX[i] + xOffset / zoomFactor) / 2 * (1 - (lforceB[i] - lforceA[i]) / (lforceB[i] + lforceA[i]));
-                        globalCopY = lbCopY[i] + (laCopY[i] - lbCopY[i] + yOffset / zoomFactor) / 2 * (1 - (lforceB[i] - lforceA[i]) / (lforceB[i] + lforceA[i]));
+                        globalCopX = lCopLX[i] + (lCopRX[i] - lCopLX[i] + xOffset / zoomFactor) / 2 * (1 - (lFzL[i] - lFzR[i]) / (lFzL[i] + lFzR[i]));
+                        globalCopY = lCopLY[i] + (lCopRY[i] - lCopLY[i] + yOffset / zoomFactor) / 2 * (1 - (lFzL[i] - lFzR[i]) / (lFzL[i] + lFzR[i]));
 
                         datacontent += Math.Round(globalCopX, 2);
                         if (isCSVWanted == true)
@@ -889,13 +897,17 @@ namespace GalriVo
                         }
 
 
-                        // Math.Round results are turned into text with the current culture, so a
-                        // comma appears only in a comma culture. Choosing decimal comma does not
-                        // replace dots. In CSV mode the separator is ';', so a comma inside a
-                        // number stays unambiguous.
+                        // Math.Round results are turned into text with the current culture; the
+                        // decimal mark is then made a point, or a comma when decimal comma is
+                        // chosen. In CSV mode the separator is ';', so a comma inside a number
+                        // stays unambiguous.
                         if (isCommaWanted == false)
                         {
                             datacontent = datacontent.Replace(",", ".");
+                        }
+                        else
+                        {
+                            datacontent = datacontent.Replace(".", ",");
                         }
 
                         streamWriter.WriteLine(datacontent);
@@ -1024,7 +1036,7 @@ namespace GalriVo
                     {
 
                         datacontent = "";
-                        datacontent += Math.Round(lforceA[i], 2);
+                        datacontent += Math.Round(lFzR[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -1033,7 +1045,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(lforceB[i], 2);
+                        datacontent += Math.Round(lFzL[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -1046,7 +1058,7 @@ namespace GalriVo
                         // negated X under CopY. This matches the screen placement, where the
                         // horizontal position comes from -CopY. The advanced export writes X and Y
                         // unswapped and unnegated.
-                        datacontent += Math.Round(-laCopY[i], 2);
+                        datacontent += Math.Round(-lCopRY[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -1055,7 +1067,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(-laCopX[i], 2);
+                        datacontent += Math.Round(-lCopRX[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -1064,7 +1076,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(-lbCopY[i], 2);
+                        datacontent += Math.Round(-lCopLY[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -1073,7 +1085,7 @@ namespace GalriVo
                         {
                             datacontent += "\t";
                         }
-                        datacontent += Math.Round(-lbCopX[i], 2);
+                        datacontent += Math.Round(-lCopLX[i], 2);
                         if (isCSVWanted == true)
                         {
                             datacontent += ";";
@@ -1086,6 +1098,10 @@ namespace GalriVo
                         if (isCommaWanted == false)
                         {
                             datacontent = datacontent.Replace(",", ".");
+                        }
+                        else
+                        {
+                            datacontent = datacontent.Replace(".", ",");
                         }
 
                         streamWriter.WriteLine(datacontent);

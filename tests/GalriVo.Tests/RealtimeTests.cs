@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace GalriVo.Tests
@@ -48,9 +49,8 @@ namespace GalriVo.Tests
                 string[] lines = Stop(realtime, "Stop Measurement in COP Mode ( - )");
 
                 Assert.Equal("Fz R\tFz L\tCopX R\tCopY R\tCopX L\tCopY L", lines[0]);
-                Assert.Equal(3, lines.Length);
-                Assert.Equal("490.5\t98.1\t-4.3\t3.6\t8.6\t-2.4\t", lines[1]);
-                Assert.StartsWith("490.5\t0\t-4.3\t3.6\t", lines[2]);
+                // Both rows hold the mean of the two samples: B's force and COP halved.
+                Assert.Equal(new[] { "490.5\t49.05\t-4.3\t3.6\t4.3\t-1.2\t", "490.5\t49.05\t-4.3\t3.6\t4.3\t-1.2\t" }, lines.Skip(1));
             }
         }
 
@@ -64,14 +64,16 @@ namespace GalriVo.Tests
                 BothBoards(realtime);
                 Person.Click(realtime, "New Measurement in COP Advanced Mode ( | | )");
                 BothBoards(realtime);
+                BoardAOnly(realtime);
                 NoBoard(realtime);
 
                 string[] lines = Stop(realtime, "Stop Measurement in COP Advanced Mode ( | | )");
 
                 Assert.Equal("Fz R\tFz L\tCopX R\tCopY R\tCopX L\tCopY L\tCopX G\tCopY G", lines[0]);
-                Assert.Equal(2, lines.Length);
-                // CopX G = 2.4 + (-3.6 - 2.4 + 500 mm / 10) * 490.5 / 588.6 = 39.07
-                Assert.StartsWith("490.5\t98.1\t-3.6\t4.3\t2.4\t-8.6\t39.07\t", lines[1]);
+                Assert.Equal(3, lines.Length);
+                // The mean of the two samples: B's force and COP halved.
+                // CopX G = 1.2 + (-3.6 - 1.2 + 500 mm / 10) * 490.5 / 539.55 = 42.29
+                Assert.Equal("490.5\t49.05\t-3.6\t4.3\t1.2\t-4.3\t42.29\t3.52\t", lines[1]);
             }
         }
 
@@ -81,6 +83,9 @@ namespace GalriVo.Tests
             using (Realtime realtime = new Realtime())
             {
                 realtime.Show();
+                // A zoom factor that is no number leaves the mode off.
+                Person.Find(realtime.MainMenuStrip.Items, "Zoom factor").DropDownItems.OfType<ToolStripTextBox>().Single().Text = "";
+                Assert.Equal(new[] { "Warning" }, Person.Answering(() => Person.Click(realtime, "COP advanced ( | | )")));
 
                 Assert.Equal(new[] { "Warning" }, Person.Answering(() => Person.Click(realtime, "New Measurement in COP Advanced Mode ( | | )")));
                 BothBoards(realtime);
