@@ -74,12 +74,18 @@ namespace GalriVo.Tests
         }
 
         /// <summary>
-        /// Presses the mouse on the picture, moves it and releases it, as a person drags a box.
+        /// Hands the picture a mouse event with the left button, as the window does for a person.
         /// </summary>
+        private static void Mouse(PictureBox picture, string handler, Point at, int clicks = 1)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picture, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, at.X, at.Y, 0) });
+        }
+
         private static void Drag(PictureBox picture, Point from, Point to)
         {
-            foreach (Tuple<string, Point> step in new[] { Tuple.Create("OnMouseDown", from), Tuple.Create("OnMouseMove", to), Tuple.Create("OnMouseUp", to) })
-                typeof(Control).GetMethod(step.Item1, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picture, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step.Item2.X, step.Item2.Y, 0) });
+            Mouse(picture, "OnMouseDown", from);
+            Mouse(picture, "OnMouseMove", to);
+            Mouse(picture, "OnMouseUp", to);
         }
 
         [Fact]
@@ -99,7 +105,7 @@ namespace GalriVo.Tests
             // zoom without a warning; a double-click goes back between them.
             PictureBox picture = inspect.Controls.OfType<PictureBox>().Single();
             Assert.Empty(Person.Answering(() => Drag(picture, new Point(600, 100), new Point(-50, 300))));
-            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picture, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 300, 100, 0) });
+            Mouse(picture, "OnMouseDoubleClick", new Point(300, 100), 2);
             Assert.Empty(Person.Answering(() => Drag(picture, new Point(300, 100), new Point(300, 300))));
         }
 
