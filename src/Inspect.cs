@@ -206,7 +206,7 @@ namespace GalriVo
 
                 // This baseline is drawn zeroLevel pixels above the bottom, where a value of zero
                 // is plotted.
-                g.DrawLine(Pens.Gray, 0, y - 100, x, y - 100);
+                g.DrawLine(Pens.Gray, 0, y - zeroLevel, x, y - zeroLevel);
 
                 using (Pen pen = new Pen(wbbFile.getColorA(), wbbFile.getLineWidth()))
                     g.DrawCurve(pen, showGraphA);
@@ -322,7 +322,7 @@ namespace GalriVo
                 // Each move clears the bitmap, wiping the previous rectangle. Grid lines and
                 // labels come back only when paintCurve runs.
                 g.Clear(Color.White);
-                g.DrawLine(Pens.Gray, 0, this.Size.Height - 100, this.Size.Width, this.Size.Height - 100);
+                g.DrawLine(Pens.Gray, 0, this.Size.Height - zeroLevel, this.Size.Width, this.Size.Height - zeroLevel);
                 using (Pen pen = new Pen(wbbFile.getColorA(), wbbFile.getLineWidth()))
                     g.DrawCurve(pen, showGraphA);
 
