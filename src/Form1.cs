@@ -30,6 +30,11 @@ namespace GalriVo
         private double myActualMass;
         private List<double[]> recordedSamples;
 
+        /// <summary>
+        /// Gait's vertical zoom, Inspect's starting one; the curve points handed to Gait use it too.
+        /// </summary>
+        private const float myZoom = 2f;
+
         public Form1()
         {
             InitializeComponent();
@@ -263,7 +268,7 @@ namespace GalriVo
             List<PointF[]> showGraphListOverlay = new List<PointF[]>();
             getGaitGraphLists(showGraphListNormal, showGraphListOverlay);
 
-            new Gait(new List<WBBFile>(wbbFiles), showGraphListNormal, showGraphListOverlay, 2f, myDir).Show();
+            new Gait(new List<WBBFile>(wbbFiles), showGraphListNormal, showGraphListOverlay, myZoom, myDir).Show();
         }
 
         /// <summary>
@@ -320,14 +325,14 @@ namespace GalriVo
         }
 
         /// <summary>
-        /// The smoothed span scaled onto Gait's 400 x 300 panels at zoom 2.
+        /// The smoothed span scaled onto Gait's 400 x 300 panels at myZoom.
         /// </summary>
         private static PointF[] getCurvePoints(double[] means, int first, int last)
         {
             double[] curve = new MovAverageFilter().filterData(means.Skip(first).Take(last - first + 1).ToArray());
             PointF[] points = new PointF[curve.Length];
             for (int i = 0; i < curve.Length; i++)
-                points[i] = new PointF((float)i * 400 / curve.Length, 300 - (float)curve[i] * 2f - 10);
+                points[i] = new PointF((float)i * 400 / curve.Length, 300 - (float)curve[i] * myZoom - 10);
             return points;
         }
 
